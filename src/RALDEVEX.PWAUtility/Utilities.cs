@@ -2,6 +2,7 @@ namespace RALDEVEX.PWAUtility
 {
     using Microsoft.VisualBasic.FileIO;
     using Microsoft.ProjectServer.Client;
+    using Microsoft.SharePoint.Client;
     using SvcQueueSystem;
     using System;
     using System.Collections;
