@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Microsoft.ProjectServer.Client;
-using RALDEVEX.PWAUtility;
 
 namespace RALDEVEX.PWAUtility.Example
 {
