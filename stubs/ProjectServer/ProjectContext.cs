@@ -113,7 +113,6 @@ namespace Microsoft.ProjectServer.Client
 
     public enum JobState
     {
-        Unknown,
         Success,
         Failed
     }
