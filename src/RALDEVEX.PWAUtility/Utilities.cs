@@ -326,7 +326,7 @@ namespace RALDEVEX.PWAUtility
                         {
                             projContext.Load(task.CustomFields);
                             projContext.ExecuteQuery();
-                            if (task.CustomFields.Count > 1)
+                            if (task.CustomFields.Count > 0)
                             {
                                 if (!string.IsNullOrEmpty(sTaskIdInternalName) && !string.IsNullOrEmpty(task[sTaskIdInternalName].ToString()))
                                 {
@@ -350,7 +350,7 @@ namespace RALDEVEX.PWAUtility
                             }
                         }
                     }
-                    taskDict.Add(task.Name, sTaskId);
+                    taskDict[task.Name] = sTaskId;
                 }
             }
             catch(Exception ex)

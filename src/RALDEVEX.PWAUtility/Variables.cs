@@ -24,7 +24,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["InProgressQueueWaitTime"]);
+                    return int.Parse(ConfigurationManager.AppSettings["InProgressQueueWaitTime"]);
                 }
                 catch (Exception ex)
                 {
@@ -44,7 +44,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["BusinessDaysToWait"]);
+                    return int.Parse(ConfigurationManager.AppSettings["BusinessDaysToWait"]);
                 }
                 catch (Exception ex)
                 {
@@ -84,7 +84,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["CloseQuitPublishAttempts"]);
+                    return int.Parse(ConfigurationManager.AppSettings["CloseQuitPublishAttempts"]);
                 }
                 catch (Exception ex)
                 {
@@ -255,7 +255,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["DBPoolTimeInMinutes"]);
+                    return int.Parse(ConfigurationManager.AppSettings["DBPoolTimeInMinutes"]);
                 }
                 catch (Exception ex)
                 {
@@ -321,7 +321,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["NumberOfAttempts"]);
+                    return int.Parse(ConfigurationManager.AppSettings["NumberOfAttempts"]);
                 }
                 catch (Exception ex)
                 {
@@ -694,7 +694,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["IncrementalSleepTime"]);
+                    return int.Parse(ConfigurationManager.AppSettings["IncrementalSleepTime"]);
                 }
                 catch (Exception ex)
                 {
@@ -1214,7 +1214,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["MaxTimeOutInSeconds"]);
+                    return int.Parse(ConfigurationManager.AppSettings["MaxTimeOutInSeconds"]);
                 }
                 catch (Exception ex)
                 {
@@ -1234,7 +1234,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["WaitTimeForNextAttemptInMilliSec"]);
+                    return int.Parse(ConfigurationManager.AppSettings["WaitTimeForNextAttemptInMilliSec"]);
                 }
                 catch (Exception ex)
                 {
@@ -1629,7 +1629,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["RejectActualBusinessDaysToWait"]);
+                    return int.Parse(ConfigurationManager.AppSettings["RejectActualBusinessDaysToWait"]);
                 }
                 catch (Exception ex)
                 {
@@ -1736,7 +1736,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["SendMail"]);
+                    return int.Parse(ConfigurationManager.AppSettings["SendMail"]);
                 }
                 catch (Exception ex)
                 {
@@ -1782,7 +1782,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["ThreadWaitInMS"]);
+                    return int.Parse(ConfigurationManager.AppSettings["ThreadWaitInMS"]);
                 }
                 catch (Exception ex)
                 {
@@ -1865,7 +1865,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToDecimal(ConfigurationManager.AppSettings["WorkDayHours"]);
+                    return decimal.Parse(ConfigurationManager.AppSettings["WorkDayHours"]);
                 }
                 catch (Exception ex)
                 {

@@ -37,6 +37,14 @@ namespace RALDEVEX.PWAUtility.Tests
         }
 
         [Fact]
+        public void Variables_NumbersTheConfigLacks_GiveTheirDefaults()
+        {
+            Assert.Equal(2, Variables.NumberOfAttempts);
+            Assert.Equal(300, Variables.MaxTimeOutInSeconds);
+            Assert.Equal(8.0m, Variables.WorkDayHours);
+        }
+
+        [Fact]
         public void Logger_TracesBeginAndEnd()
         {
             string sTaskName = "7-Trace " + Guid.NewGuid();

@@ -53,13 +53,26 @@ namespace RALDEVEX.PWAUtility.Tests
         public void DraftTasks_CodeFromNameOrTaskIdField()
         {
             DraftTask taskCoded = Pwa.NewTask<DraftTask>("Environmental Review", "49X");
-            DraftTask[] tasks = { Pwa.NewTask<DraftTask>("22-Final Plans", "99"), taskCoded };
+            DraftTask taskOnlyTaskId = new DraftTask { Name = "Utility Relocation" };
+            taskOnlyTaskId.CustomFields.Add(Pwa.TaskIdField);
+            taskOnlyTaskId[Pwa.TaskIdField.InternalName] = "52A";
+            DraftTask[] tasks = { Pwa.NewTask<DraftTask>("22-Final Plans", "99"), taskCoded, taskOnlyTaskId };
+
+            Dictionary<string, string> taskDict = Utilities.GetDraftActivityCodes(projContext, tasks, "Bridge");
+
+            Assert.Equal(new Dictionary<string, string> { { "22-Final Plans", "22" }, { "Environmental Review", "49X" }, { "Utility Relocation", "52A" } }, taskDict);
+            Assert.Equal("49X", Utilities.GetDraftActivityCode(projContext, "Bridge", taskCoded, string.Empty));
+            Assert.Equal("Custom_TaskID", Utilities.GetDraftTaskIdInternalName(projContext, "Bridge", taskCoded));
+        }
+
+        [Fact]
+        public void GetDraftActivityCodes_TwoTasksOfOneName_KeepsTheOtherTasks()
+        {
+            DraftTask[] tasks = { Pwa.NewTask<DraftTask>("22-Final Plans", "22"), Pwa.NewTask<DraftTask>("22-Final Plans", "22"), Pwa.NewTask<DraftTask>("Environmental Review", "49X") };
 
             Dictionary<string, string> taskDict = Utilities.GetDraftActivityCodes(projContext, tasks, "Bridge");
 
             Assert.Equal(new Dictionary<string, string> { { "22-Final Plans", "22" }, { "Environmental Review", "49X" } }, taskDict);
-            Assert.Equal("49X", Utilities.GetDraftActivityCode(projContext, "Bridge", taskCoded, string.Empty));
-            Assert.Equal("Custom_TaskID", Utilities.GetDraftTaskIdInternalName(projContext, "Bridge", taskCoded));
         }
 
         [Fact]
