@@ -1,6 +1,3 @@
-using System.Linq;
-using System.Threading.Tasks;
-
 namespace RALDEVEX.PWAUtility
 {
     public static class Constants

@@ -12,8 +12,6 @@ namespace RALDEVEX.PWAUtility
     using System.IO;
     using System.Linq;
     using System.Net.Mail;
-    using System.Runtime.Remoting;
-    using System.Security.Cryptography.X509Certificates;
     using System.Text;
     using System.Xml;
     using JobState = Microsoft.ProjectServer.Client.JobState;
