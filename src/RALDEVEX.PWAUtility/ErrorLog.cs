@@ -20,14 +20,14 @@ namespace RALDEVEX.PWAUtility
 
             // Append the error message
             sbError.Append("\nMessage:\n");
-            sbError.Append(ex.Message.ToString());
+            sbError.Append(ex.Message);
             sbError.Append("\n\n\n");
 
             // Error message when the exception has an innerException           
             if (innerException != null)
             {
                 sbError.Append("InnerException:\n Message-\n");
-                sbError.Append(innerException.Message.ToString());
+                sbError.Append(innerException.Message);
                 sbError.Append("\n Stack Trace-\n");
                 sbError.Append(innerException.StackTrace);
                 sbError.Append("\n\n\n");
@@ -37,7 +37,7 @@ namespace RALDEVEX.PWAUtility
             if (ex.StackTrace != null)
             {
                 sbError.Append("Stack Trace:\n");
-                sbError.Append(ex.StackTrace.ToString());
+                sbError.Append(ex.StackTrace);
             }
 
             // appends some blank spaces

@@ -12,7 +12,6 @@ namespace RALDEVEX.PWAUtility
     using System.IO;
     using System.Linq;
     using System.Net.Mail;
-    using System.Text;
     using System.Xml;
     using JobState = Microsoft.ProjectServer.Client.JobState;
 
@@ -284,7 +283,7 @@ namespace RALDEVEX.PWAUtility
             {
                 queueSystemClient = Norsarex.PSI.CLIENT_GetPsiClient<QueueSystemClient>(queueSystemClient, Variables.PwaUrl);
                 string xmlDetails = string.Empty;
-                var state = queueSystemClient.GetJobCompletionState(job.Id, ref xmlDetails);
+                queueSystemClient.GetJobCompletionState(job.Id, ref xmlDetails);
                 using (StringReader stringReader = new StringReader(xmlDetails))
                 using (XmlReader xmlReader = XmlReader.Create(stringReader))
                 {
@@ -640,7 +639,6 @@ namespace RALDEVEX.PWAUtility
         {
             try
             {
-                StringBuilder sbMessage = new StringBuilder();
                 if (Variables.SendMail == 1)
                 {
                     MailMessage msg = new MailMessage();
@@ -717,7 +715,7 @@ namespace RALDEVEX.PWAUtility
                 JobState jobState = context.WaitForQueue(job, int.MaxValue);
                 if (jobState.Equals(JobState.Success))
                 {
-                    bSuccessfulJob = (job.JobState.Equals(JobState.Success)) ? true : false;
+                    bSuccessfulJob = job.JobState.Equals(JobState.Success);
                 }
                 else
                 {

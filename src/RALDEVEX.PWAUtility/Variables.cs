@@ -1888,7 +1888,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return ConfigurationManager.AppSettings["WriteTrace"].ToString() == "1" ? true : false;
+                    return ConfigurationManager.AppSettings["WriteTrace"].ToString() == "1";
                 }
                 catch (Exception ex)
                 {
@@ -1957,7 +1957,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["EnableLogging"]) == 1 ? true : false;
+                    return Convert.ToInt32(ConfigurationManager.AppSettings["EnableLogging"]) == 1;
                 }
                 catch (Exception ex)
                 {
@@ -1980,7 +1980,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["AdoConnection"]) == 1 ? true : false;
+                    return Convert.ToInt32(ConfigurationManager.AppSettings["AdoConnection"]) == 1;
                 }
                 catch (Exception ex)
                 {
@@ -2000,7 +2000,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["EnableMultiResourceCheck"]) == 1 ? true : false;
+                    return Convert.ToInt32(ConfigurationManager.AppSettings["EnableMultiResourceCheck"]) == 1;
                 }
                 catch (Exception ex)
                 {
@@ -2019,7 +2019,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["EnableMultiResourceCheckAlert"]) == 1 ? true : false;
+                    return Convert.ToInt32(ConfigurationManager.AppSettings["EnableMultiResourceCheckAlert"]) == 1;
                 }
                 catch (Exception ex)
                 {
@@ -2041,7 +2041,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["ProcessExceptionRecords"]) == 1 ? true : false;
+                    return Convert.ToInt32(ConfigurationManager.AppSettings["ProcessExceptionRecords"]) == 1;
                 }
                 catch (Exception ex)
                 {
@@ -2200,7 +2200,7 @@ namespace RALDEVEX.PWAUtility
             {
                 try
                 {
-                    return Convert.ToInt32(ConfigurationManager.AppSettings["EnabledDistrictProjectCloseoutCompleteVlidation"]) == 1 ? true : false;
+                    return Convert.ToInt32(ConfigurationManager.AppSettings["EnabledDistrictProjectCloseoutCompleteVlidation"]) == 1;
                 }
                 catch (Exception ex)
                 {
