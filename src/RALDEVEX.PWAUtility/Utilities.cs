@@ -581,9 +581,9 @@ namespace RALDEVEX.PWAUtility
                 {
                     MailMessage msg = new MailMessage();
 
-                    foreach (string AddrDelim in Variables.ToAddress.Split(new char[] { ',' }))
+                    foreach (string sToAdd in Variables.ToAddress.Split(new char[] { ',' }))
                     {
-                        msg.To.Add(AddrDelim);
+                        msg.To.Add(sToAdd);
                     }
 
                     msg.Subject = string.Format("{1} Error Occured in {2}  Process - {0}", upc, Environment.MachineName, Project);
@@ -736,25 +736,25 @@ namespace RALDEVEX.PWAUtility
 
         public static string WaitForPublishJob(ProjectContext context, QueueJob job)
         {
-            String bJobSuccess = null;
+            string sJobSuccess = null;
             try
             {
                 JobState jobState = context.WaitForQueue(job, int.MaxValue);
-                bJobSuccess = (jobState.Equals(JobState.Success)) ? bool.TrueString : bool.FalseString;
+                sJobSuccess = (jobState.Equals(JobState.Success)) ? bool.TrueString : bool.FalseString;
             }
             catch (ServerException er)
             {
-                bJobSuccess = "Exception caught in WaitForPublishJob, ex.Message:  " + er.Message;
-                ErrorLog.LogToExceptionFile(bJobSuccess);
+                sJobSuccess = "Exception caught in WaitForPublishJob, ex.Message:  " + er.Message;
+                ErrorLog.LogToExceptionFile(sJobSuccess);
                 ErrorLog.LogToExceptionFile(er);
             }
-            return bJobSuccess;
+            return sJobSuccess;
         }
 
         public static string UpdateSyncFlag(ProjectContext projContext, ref DraftProject draftProject, string sProjectName, bool bIsProjectCheckedOut, string sSyncFlagFieldName, bool bValue, bool bCheckInAfter)
         {
             Logger.BeginLog("UpdateSyncFlag", sProjectName, sSyncFlagFieldName);
-            string bSuccess = bool.TrueString;
+            string sSuccess = bool.TrueString;
             try
             {
                 string sCustomFieldName = GetCfInternalName(projContext, sSyncFlagFieldName);
@@ -769,7 +769,7 @@ namespace RALDEVEX.PWAUtility
                             jobUpdateDraft = draftProject.CheckIn(true);
                             if (!WaitForJob(projContext, jobUpdateDraft))
                             {
-                                bSuccess = "UpdateSyncFlag:  Project:  " + sProjectName + ", WaitForJob failed on draftProject.CheckIn()";
+                                sSuccess = "UpdateSyncFlag:  Project:  " + sProjectName + ", WaitForJob failed on draftProject.CheckIn()";
                             }
                             else
                             {
@@ -779,17 +779,17 @@ namespace RALDEVEX.PWAUtility
                     }
                     else
                     {
-                        bSuccess = "UpdateSyncFlag:  Project:  " + sProjectName + ", WaitForJob failed on draftProject.Update()";
+                        sSuccess = "UpdateSyncFlag:  Project:  " + sProjectName + ", WaitForJob failed on draftProject.Update()";
                     }
                 }
                 else
                 {
-                    bSuccess = "UpdateSyncFlag failed for Project:  " + sProjectName + ", GetCfInternalName returned empty string.";
+                    sSuccess = "UpdateSyncFlag failed for Project:  " + sProjectName + ", GetCfInternalName returned empty string.";
                 }
             }
             catch (Exception ex)
             {
-                bSuccess = "Exception caught in UpdateSyncFlag for Project:  " + sProjectName + ", ex.Message:  " + ex.Message;
+                sSuccess = "Exception caught in UpdateSyncFlag for Project:  " + sProjectName + ", ex.Message:  " + ex.Message;
                 ErrorLog.LogToExceptionFile(ex);
             }
             finally
@@ -797,15 +797,15 @@ namespace RALDEVEX.PWAUtility
                 if(bIsProjectCheckedOut & bCheckInAfter)
                 {
                     ForceCheckIn(projContext, sProjectName);
-                    bSuccess = bSuccess + "Project ForceCheckIn Performed.";
+                    sSuccess = sSuccess + "Project ForceCheckIn Performed.";
                 }
-                if(bSuccess != bool.TrueString)
+                if(sSuccess != bool.TrueString)
                 {
-                    ErrorLog.LogToExceptionFile(bSuccess);
+                    ErrorLog.LogToExceptionFile(sSuccess);
                 }
-                Logger.EndLog("UpdateSyncFlag", "Project:  " + sProjectName, "Results:  " + bSuccess);
+                Logger.EndLog("UpdateSyncFlag", "Project:  " + sProjectName, "Results:  " + sSuccess);
             }
-            return bSuccess;
+            return sSuccess;
         }
 
     }
